@@ -70,6 +70,9 @@ namespace LandeNex
             dt.Columns.Add("localbackuppath"); 
             dt.Columns.Add("starttime", typeof(DateTime)); 
             ds.Tables.Add(dt); 
+            // Mono's grid generates its columns anew when its handle is created, so the handle is
+            // created before the columns below are set up.
+            IntPtr gridhandle = dgvSettings.Handle; 
             dgvSettings.AutoGenerateColumns = true; 
             dgvSettings.DataSource = ds.Tables["settings"]; 
             dgvSettings.Columns["username"].Visible = false; 
@@ -215,7 +218,7 @@ namespace LandeNex
 
                         // Clears the zero-size marker, so a later empty file of this name is
                         // reported again.
-                        if (zerofilelist.Contains(file)) zerofilelist.Remove(file); 
+                        if (zerofilelist.Contains(localfile)) zerofilelist.Remove(localfile); 
                     } 
                     catch 
                     { 
@@ -229,8 +232,8 @@ namespace LandeNex
                     if (!zerofilelist.Contains(file)) 
                     { 
                         logalert("Error copying file " + file + " Size = 0"); 
+                        zerofilelist.Add(file); 
                     } 
-                    zerofilelist.Add(file); 
                 } 
 
                 client.Disconnect(); 
@@ -244,7 +247,7 @@ namespace LandeNex
         private void readData() 
         { 
             string appdatapath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LandeNex"); 
-            string strPath = Path.Combine(appdatapath, @"data.xml"); 
+            string strPath = Path.Combine(appdatapath, @"Data.xml"); 
             try 
             { 
                 // ReadSchema restores the typed columns written by saveData. Any failure,
@@ -354,7 +357,7 @@ namespace LandeNex
             { 
                 notcloseForm = false; 
                 Hide(); 
-                notifyIcon.Visible = true; 
+                notifyIcon.Visible = false; 
             } 
             else 
             { 
@@ -588,9 +591,9 @@ namespace LandeNex
             { 
                 if (MessageBox.Show("    Are you Sure ? ", "Delete connection", MessageBoxButtons.YesNo) == DialogResult.Yes) 
                 { 
-                    // Removing a row from the bound grid removes its DataRow from the table, which
-                    // saveData then writes.
-                    dgvSettings.Rows.RemoveAt(dgvSettings.CurrentRow.Index); 
+                    // The DataRow is removed from the table the grid is bound to, which the grid then
+                    // shows and saveData writes. Its grid index is used as the table row index.
+                    ds.Tables[0].Rows.RemoveAt(dgvSettings.CurrentRow.Index); 
                     saveData(); 
                 } 
             } 
@@ -626,8 +629,8 @@ namespace LandeNex
         { 
             int selectionStart = rtxtLog.TextLength; 
             rtxtLog.AppendText(DateTime.Now.ToString() + "  " + mess); 
-            rtxtLog.AppendText(Environment.NewLine); 
             var selectionEnd = rtxtLog.TextLength; 
+            rtxtLog.AppendText(Environment.NewLine); 
             // Selects only the entry appended above so that only it turns red, then collapses the
             // selection.
             rtxtLog.Select(selectionStart, selectionEnd - selectionStart); 
