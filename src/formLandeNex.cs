@@ -12,7 +12,8 @@ namespace LandeNex
     public partial class formLandeNex : Form 
     { 
         /// <summary>
-        /// Set only by the Exit menu item. FormClosing cancels the close while it is false.
+        /// Set only by the Exit menu item. FormClosing cancels the close while it is false, unless
+        /// Windows shuts down or logs off.
         /// </summary>
         private bool notcloseForm; 
         /// <summary>
@@ -146,9 +147,10 @@ namespace LandeNex
         private void sendSFTP(string SFTPserver, string user, string pass, string localf, string remotef, string file, 
             string remoteaction, string localaction, bool localbackup, string localbackuppath) 
         { 
+            SftpClient client = null; 
             try 
             { 
-                SftpClient client = new SftpClient(SFTPserver, user, pass); 
+                client = new SftpClient(SFTPserver, user, pass); 
                 client.Connect(); 
                 // A failed directory change is only logged. The upload still goes ahead, relative
                 // to the session's current directory.
@@ -176,18 +178,19 @@ namespace LandeNex
                         using (FileStream fs = File.OpenRead(localf + "\\" + file)) 
                         { 
                             // The remote name becomes name_ddMMyyyy_HHmmss.ext, so "report.csv"
-                            // turns into "report_<ddMMyyyy>_<HHmmss>.csv" using the upload time.
+                            // turns into "report_<ddMMyyyy>_<HHmmss>.csv" using the upload time;
+                            // a name without "." gets no extension.
                             // Any other action uploads under the local name.
                             if (remoteaction == "Rename with datestamp") 
                             { 
                                 int pos = file.LastIndexOf('.'); 
+                                if (pos < 0) pos = file.Length; 
                                 file = file.Substring(0, pos) 
                                     + "_" 
                                     + DateTime.Now.ToString("ddMMyyyy") 
                                     + "_" 
                                     + DateTime.Now.ToString("HHmmss") 
-                                    + "." 
-                                    + file.Substring(pos + 1); 
+                                    + file.Substring(pos); 
                             } 
 
                             client.UploadFile(fs, file); 
@@ -242,6 +245,10 @@ namespace LandeNex
             { 
                 logalert("Unable to establish SFTP connection " + exc.ToString()); 
             } 
+            finally 
+            { 
+                if (client != null) client.Dispose(); 
+            } 
         }
 
         private void readData() 
@@ -250,12 +257,14 @@ namespace LandeNex
             string strPath = Path.Combine(appdatapath, @"Data.xml"); 
             try 
             { 
-                // ReadSchema restores the typed columns written by saveData. Any failure,
-                // including no file on first run, is swallowed and leaves the job list empty.
+                // ReadSchema restores the typed columns written by saveData. No file on first run
+                // leaves the job list empty; a file that cannot be read is alerted as well, so it
+                // can be kept before the next save overwrites it.
                 ds.ReadXml(strPath, XmlReadMode.ReadSchema); 
             } 
             catch 
             { 
+                if (File.Exists(strPath)) logalert("Unable to read saved jobs " + strPath); 
             } 
         }
 
@@ -351,9 +360,9 @@ namespace LandeNex
 
         private void formLandeNex_FormClosing(object sender, FormClosingEventArgs e) 
         { 
-            // notcloseForm is set only by the Exit menu. Any other close is cancelled and the
-            // window goes to the tray.
-            if (notcloseForm) 
+            // notcloseForm is set only by the Exit menu. Any other close but a Windows shutdown or
+            // logoff is cancelled and the window goes to the tray.
+            if (notcloseForm || e.CloseReason == CloseReason.WindowsShutDown) 
             { 
                 notcloseForm = false; 
                 Hide(); 
@@ -431,7 +440,7 @@ namespace LandeNex
         { 
             if (dgvSettings.CurrentRow == null) return; 
             disableItems(false); 
-            int row = dgvSettings.CurrentRow.Index; 
+            int row = ds.Tables[0].Rows.IndexOf(((DataRowView)dgvSettings.CurrentRow.DataBoundItem).Row); 
             if (row >= 0 && row < dgvSettings.Rows.Count + 1) 
             { 
                 setData(row); 
@@ -570,8 +579,9 @@ namespace LandeNex
                 else 
                 { 
                     // The grid was disabled during editing, so CurrentRow is still the row loaded
-                    // by setData. Its grid index is used as the table row index.
-                    editData(dgvSettings.CurrentRow.Index); 
+                    // by setData. Its DataRow gives the table row index, as a sorted grid's index
+                    // differs from it.
+                    editData(ds.Tables[0].Rows.IndexOf(((DataRowView)dgvSettings.CurrentRow.DataBoundItem).Row)); 
                 } 
 
                 disableItems(true); 
@@ -591,9 +601,9 @@ namespace LandeNex
             { 
                 if (MessageBox.Show("    Are you Sure ? ", "Delete connection", MessageBoxButtons.YesNo) == DialogResult.Yes) 
                 { 
-                    // The DataRow is removed from the table the grid is bound to, which the grid then
-                    // shows and saveData writes. Its grid index is used as the table row index.
-                    ds.Tables[0].Rows.RemoveAt(dgvSettings.CurrentRow.Index); 
+                    // The current row's DataRow is removed from the table the grid is bound to,
+                    // which the grid then shows and saveData writes.
+                    ds.Tables[0].Rows.Remove(((DataRowView)dgvSettings.CurrentRow.DataBoundItem).Row); 
                     saveData(); 
                 } 
             } 
@@ -683,8 +693,17 @@ Convert.ToBoolean(row["enable"]))
                     bool EnableLocalBackup = Convert.ToBoolean(row["enablelocalbackup"]); 
 
                     // The filter is a Directory.GetFiles search pattern such as "*.csv". Only the
-                    // file name is passed on, and sendSFTP rebuilds the path from LocalFolder.
-                    string[] files = Directory.GetFiles(LocalFolder, FileFilter); 
+                    // file name is passed on, and sendSFTP rebuilds the path from LocalFolder. A
+                    // folder that cannot be read is alerted, and the job is rescheduled as usual.
+                    string[] files = new string[0]; 
+                    try 
+                    { 
+                        files = Directory.GetFiles(LocalFolder, FileFilter); 
+                    } 
+                    catch 
+                    { 
+                        logalert("Unable to read local folder " + LocalFolder); 
+                    } 
                     // --------------------- 
                     // polling indicator 
                     lblpollingtarget.Text = Description; 

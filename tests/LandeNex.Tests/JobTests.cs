@@ -57,9 +57,10 @@ namespace LandeNex.Tests
         }
 
         [Fact]
-        public void JobsAreAddedEditedAndReadAgainAtStart()
+        public void JobsAreAddedEditedAndReadAgainAtStartAndAnUnreadableFileIsAlerted()
         {
             var form = NewForm();
+            Assert.Equal("", Get<RichTextBox>(form, "rtxtLog").Text);
             AddJob(form, "first", Temp, "/in", "*.csv");
             Assert.Single(Table(form).Rows);
             Assert.Equal("first", SavedTable().Rows[0]["description"]);
@@ -78,23 +79,35 @@ namespace LandeNex.Tests
                 .Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText);
             Assert.Equal(new[] { "Active", "Local Backup", "Description", "SFTP Server", "Local folder", "File filter", "Interval" }, visible);
             Assert.Equal(1, Get<DataGridView>(again, "dgvSettings").Rows.Count);
+
+            File.WriteAllText(DataFile, "<main><settings>");
+            var broken = NewForm();
+            Assert.Empty(Table(broken).Rows);
+            Assert.Contains("Unable to read saved jobs", Get<RichTextBox>(broken, "rtxtLog").Text);
         }
 
         [Fact]
-        public void DeleteAsksAndRemovesTheJobOnYes()
+        public void ASortedGridEditsAndDeletesTheSelectedJobAndDeleteAsksFirst()
         {
             var form = NewForm();
             AddJob(form, "first", Temp, "", "*.csv");
             AddJob(form, "second", Temp, "", "*.txt");
             var grid = Get<DataGridView>(form, "dgvSettings");
+            grid.Sort(grid.Columns["description"], System.ComponentModel.ListSortDirection.Descending);
+            grid.CurrentCell = grid.Rows[0].Cells["description"];
+            Click(form, "btnEdit");
+            Assert.Equal("*.txt", Get<TextBox>(form, "txtFileFilter").Text);
+            Get<TextBox>(form, "txtDescription").Text = "third";
+            Click(form, "btnSave");
+            Assert.Equal(new[] { "first", "third" }, SavedTable().Rows.Cast<DataRow>().Select(r => r["description"]));
             grid.CurrentCell = grid.Rows[0].Cells["description"];
 
             Delete(form, DialogResult.No);
             Assert.Equal(2, Table(form).Rows.Count);
 
             Delete(form, DialogResult.Yes);
-            Assert.Equal(new[] { "second" }, Table(form).Rows.Cast<DataRow>().Select(r => r["description"]));
-            Assert.Equal(new[] { "second" }, SavedTable().Rows.Cast<DataRow>().Select(r => r["description"]));
+            Assert.Equal(new[] { "first" }, Table(form).Rows.Cast<DataRow>().Select(r => r["description"]));
+            Assert.Equal(new[] { "first" }, SavedTable().Rows.Cast<DataRow>().Select(r => r["description"]));
             Assert.Equal(1, grid.Rows.Count);
         }
     }

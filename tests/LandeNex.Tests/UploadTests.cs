@@ -85,16 +85,18 @@ namespace LandeNex.Tests
         }
 
         [Fact]
-        public void AFailedConnectionIsAlertedInRedAndTheNextJobStillRuns()
+        public void AFailedConnectionOrAMissingFolderIsAlertedInRedAndTheNextJobStillRuns()
         {
             File.WriteAllText(Path.Combine(local, "a.csv"), "1;2");
             var form = NewForm();
+            AddJob(form, "missing", Path.Combine(Temp, "missing"), remote, "*.csv");
             AddJob(form, "wrong", local, remote, "*.csv", password: "wrong");
             AddJob(form, "right", local, remote, "*.csv");
             Tick(form);
 
             Assert.Equal(new[] { "a.csv" }, Names(remote));
             Assert.True(IsRed(Log(form), "Unable to establish SFTP connection"));
+            Assert.True(IsRed(Log(form), "Unable to read local folder"));
             Assert.False(IsRed(Log(form), "Uploading :   a.csv"));
         }
 
