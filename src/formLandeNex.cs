@@ -15,7 +15,7 @@ namespace LandeNex
         /// Set only by the Exit menu item. FormClosing cancels the close while it is false, unless
         /// Windows shuts down or logs off.
         /// </summary>
-        private bool notcloseForm; 
+        private bool closeForm; 
         /// <summary>
         /// True between Add and Save or Cancel. It decides whether Save adds a new row or edits the
         /// current one.
@@ -360,11 +360,11 @@ namespace LandeNex
 
         private void formLandeNex_FormClosing(object sender, FormClosingEventArgs e) 
         { 
-            // notcloseForm is set only by the Exit menu. Any other close but a Windows shutdown or
+            // closeForm is set only by the Exit menu. Any other close but a Windows shutdown or
             // logoff is cancelled and the window goes to the tray.
-            if (notcloseForm || e.CloseReason == CloseReason.WindowsShutDown) 
+            if (closeForm || e.CloseReason == CloseReason.WindowsShutDown) 
             { 
-                notcloseForm = false; 
+                closeForm = false; 
                 Hide(); 
                 notifyIcon.Visible = false; 
             } 
@@ -386,7 +386,7 @@ namespace LandeNex
         private void tsmiExit_Click(object sender, EventArgs e) 
         { 
             notifyIcon.Visible = false; 
-            notcloseForm = true; 
+            closeForm = true; 
             Close(); 
         } 
 
