@@ -673,7 +673,7 @@ namespace LandeNex
         #region timer 
         private void timer_Tick(object sender, EventArgs e) 
         { 
-            foreach (System.Data.DataRow row in ds.Tables[0].Rows) 
+            foreach (DataRow row in ds.Tables[0].Rows) 
             { 
                 // Compare returns 1 only when now is strictly later than starttime. Disabled jobs
                 // are skipped and keep their old starttime.
@@ -727,7 +727,7 @@ Convert.ToBoolean(row["enable"]))
 
         private void initStartTime() 
         { 
-            foreach (System.Data.DataRow row in ds.Tables[0].Rows) 
+            foreach (DataRow row in ds.Tables[0].Rows) 
             { 
                 // Overrides any saved starttime, so after launch each job first runs one interval
                 // later.
